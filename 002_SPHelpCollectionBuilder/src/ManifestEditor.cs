@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-using SPHelpCollectionBuilder.Core;
+using Core;
 using System.Text.RegularExpressions;
 
 namespace SPHelpCollectionBuilder
