@@ -359,7 +359,9 @@ namespace SPHelpCollectionBuilder
 
             // Do install 
 
-            string rawMsg = HCProjectManager.HcActualInstall(hcinstal_loc, HCProjectManager.CurrentProject.ProjectManifest.lcid, cabFileInfo.Name);
+            // The locale is the folder the cab went to, which the user may have picked in place of the
+            // manifest lcid.
+            string rawMsg = HCProjectManager.HcActualInstall(hcinstal_loc, theTargetFolder.Name, cabFileInfo.Name);
 
             // The raw output from HCINSTAL.EXE is logged and then scanned for its outcome code.
             Utils.UpdateWarningHandler(rawMsg);
