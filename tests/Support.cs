@@ -105,8 +105,11 @@ namespace Tests
                 for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
                 {
                     Form form = Application.OpenForms[i];
-                    if (form.Modal && form.Visible && form.DialogResult == DialogResult.None)
+                    if (form.Modal && form.Visible)
                     {
+                        // The newest modal form only: one already answered is left to close.
+                        if (form.DialogResult != DialogResult.None)
+                            break;
                         // An answer runs after this tick, since the timer does not tick inside its
                         // own handler and the answer may open another modal form. A form that no
                         // answer waits for is noted and cancelled, so a test fails and goes on.
