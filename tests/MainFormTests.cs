@@ -26,12 +26,20 @@ namespace Tests
 
                 p.Open();
                 p.Add<HelpTopic>("ACME.HELP.T1");
-                using (MainForm form = Ui.Start(p))
+                string[] shown = null;
+                Timer timer = new Timer { Interval = 50 };
+                timer.Tick += delegate
                 {
+                    timer.Stop();
                     TreeNode root = MainForm.projectTree.Tree.Nodes[0];
-                    Assert.Equal("Acme Help", root.Text);
-                    Assert.Equal("ACME.HELP.T1", root.Nodes.Cast<TreeNode>().Single().Text);
-                }
+                    shown = new[] { root.Text, root.Nodes[0].Text };
+                    MainForm.projectTree.FindForm().Close();
+                };
+                timer.Start();
+
+                typeof(MainForm).Assembly.EntryPoint.Invoke(null, new object[] { new[] { p.Folder } });
+
+                Assert.Equal(new[] { "Acme Help", "ACME.HELP.T1" }, shown);
             }
         }
 
