@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Core;
 using SPHelpCollectionBuilder;
@@ -100,6 +101,9 @@ namespace Tests
                         }).Box(DialogResult.OK);
                         Ui.Click(chooser, "buttonSelectHelpItem");
                         Pick(chooser, dialogs, "ACME.HELP.CAT1");
+                        KeyPressEventArgs letter = new KeyPressEventArgs('x');
+                        typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Ui.Get<TextBox>(chooser, "textBoxSortOrder"), new object[] { letter });
+                        Assert.True(letter.Handled);
                         Ui.Type(chooser, "textBoxSortOrder", "1");
                         Ui.Get<CheckBox>(chooser, "checkBoxPrimary").Checked = true;
                         Ui.Click(chooser, "btnAdd");
@@ -130,6 +134,7 @@ namespace Tests
                     Ui.Pump();
 
                     Assert.Equal("ACME.HELP.CAT2", MainForm.projectTree.Tree.SelectedNode.Text);
+                    Assert.Equal(new[] { "Please choose a help item" }, dialogs.Messages);
                     Assert.Equal(0, dialogs.Unanswered);
                 }
             }

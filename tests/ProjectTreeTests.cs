@@ -134,6 +134,7 @@ namespace Tests
 
                     Ui.Menu(MainForm.projectTree.Tree.Nodes[0], "Install Help Collection").PerformClick();
 
+                    Assert.Equal(4, dialogs.Messages.Count);
                     Assert.Equal("Please choose a locale", dialogs.Messages[2]);
                     Assert.Equal("Outcome from HCINSTAL.EXE is 4, successful", dialogs.Messages[3]);
                     Assert.True(File.Exists(Path.Combine(p.Hive, "HCCab", "1033", "acme.help.HC.cab")));

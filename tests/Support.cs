@@ -114,7 +114,7 @@ namespace Tests
                         // own handler and the answer may open another modal form. A form that no
                         // answer waits for is noted and cancelled, so a test fails and goes on.
                         if (_answers.Count > 0)
-                            form.BeginInvoke(_answers.Dequeue(), form);
+                            form.BeginInvoke(new Action<Action<Form>, Form>(Answer), _answers.Dequeue(), form);
                         else
                         {
                             Messages.Add("Unexpected: " + TextOf(form));
@@ -125,6 +125,21 @@ namespace Tests
                 }
             };
             _timer.Start();
+        }
+
+        /// <summary>
+        /// An assertion that fails inside an answer is noted, so the test fails on Messages.
+        /// </summary>
+        private void Answer(Action<Form> answer, Form form)
+        {
+            try
+            {
+                answer(form);
+            }
+            catch (Exception e)
+            {
+                Messages.Add("Failed: " + e.Message);
+            }
         }
 
         private static string TextOf(Form form)

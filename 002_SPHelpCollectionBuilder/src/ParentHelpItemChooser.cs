@@ -137,6 +137,7 @@ namespace SPHelpCollectionBuilder
             textBoxSortOrder.Name = "textBoxSortOrder";
             textBoxSortOrder.Size = new System.Drawing.Size(57, 20);
             textBoxSortOrder.TabIndex = 8;
+            textBoxSortOrder.KeyPress += new System.Windows.Forms.KeyPressEventHandler(textBoxSortOrder_KeyPress);
             // 
             // label2
             // 
