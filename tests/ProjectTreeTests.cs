@@ -102,13 +102,15 @@ namespace Tests
                 using (Dialogs dialogs = new Dialogs())
                 {
                     TreeNode root = MainForm.projectTree.Tree.Nodes[0];
-                    dialogs.Box(DialogResult.Yes).Box(DialogResult.OK).Box(DialogResult.Yes).Box(DialogResult.OK).Box(DialogResult.OK);
+                    dialogs.Box(DialogResult.OK).Box(DialogResult.Yes).Box(DialogResult.OK).Box(DialogResult.Yes).Box(DialogResult.OK).Box(DialogResult.OK);
 
+                    Ui.Menu(root, "Uninstall Help Collection").PerformClick();
                     Ui.Menu(root, "Install Help Collection").PerformClick();
                     Ui.Menu(root, "Install Help Collection").PerformClick();
                     Ui.Menu(root, "Uninstall Help Collection").PerformClick();
 
                     Assert.Equal(new[] { "Outcome from HCINSTAL.EXE is 4, successful", "Outcome from HCINSTAL.EXE is 32, no action is taken. Make sure you uninstall first before re-install.", "Outcome from HCINSTAL.EXE is 4, successful" }, dialogs.Messages.Where(m => m.StartsWith("Outcome")));
+                    Assert.StartsWith("A cab file with name acme.help.HC.cab does not exist", dialogs.Messages[0]);
                     Assert.True(File.Exists(Path.Combine(p.Hive, "HCCab", "1033", "acme.help.HC.cab")));
                     Assert.True(File.Exists(Path.Combine(p.Hive, "TEMPLATE", "XML", "HELP", "ACME.HELP.xml")));
                 }
