@@ -35,6 +35,7 @@ namespace Core
 				project.ProjectManifest = (HCManifest)Utils.Deserialize(File.ReadAllText(manifestPath), typeof(HCManifest));
 			project.ProjectManifest.FilePath = manifestPath;
 			CurrentProject = project;
+			string contentFolder = project.ContentFolder.FullName;
 
 			foreach (HelpItemManifestEntry entry in project.ProjectManifest.helpItemEntries)
 			{
@@ -48,7 +49,7 @@ namespace Core
 				HelpScript script = item as HelpScript;
 				HelpTopic topic = item as HelpTopic;
 				string extension = script != null ? script.contentFileExtension : topic != null ? topic.contentFileExtension : string.Empty;
-				FileInfo contentFile = new FileInfo(Path.Combine(project.ContentFolder.FullName, entry.id + "." + extension));
+				FileInfo contentFile = new FileInfo(Path.Combine(contentFolder, entry.id + "." + extension));
 				if (extension.Length > 0 && contentFile.Exists)
 				{
 					if (script != null)
