@@ -16,12 +16,14 @@ namespace Tests
             using (TestProject p = new TestProject())
             {
                 HCProject project = p.Open();
-                p.Add<HelpCategory>("ACME.HELP.CAT");
-                p.Add<HelpContext>("ACME.HELP.CTX");
+                HelpCategory category = p.Add<HelpCategory>("ACME.HELP.CAT");
+                HelpContext context = p.Add<HelpContext>("ACME.HELP.CTX");
                 p.Add<HelpCss>("ACME.HELP.CSS");
                 p.Add<HelpImage>("ACME.HELP.IMG");
-                p.Add<HelpScript>("ACME.HELP.JS");
+                HelpScript script = p.Add<HelpScript>("ACME.HELP.JS");
                 HelpTopic topic = p.Add<HelpTopic>("ACME.HELP.TOPIC");
+                const string created = "2020-01-31 14:05:00Z";
+                category.createdDate = context.createdDate = script.createdDate = topic.createdDate = created;
                 topic.name = "Intro";
                 topic.keywords = new List<string> { "start" };
                 topic.ContentFile = p.Source("intro.htm", "<p>Intro</p>");
@@ -54,6 +56,11 @@ namespace Tests
                 Assert.Null(opened.HelpScript[0].ContentFile);
                 Assert.Equal("Key: k1 CollectionId: ACME.HELP ContextId: ACME.HELP.CTX", opened.HelpMapContainer.HelpMap.Single().ToString());
                 Assert.Equal(p.PathOf("ACME.HELP.xml"), opened.HelpMapContainer.FilePath);
+
+                // Saving what was read back keeps each item's creation date.
+                opened.SaveProjectToDisk();
+                foreach (string id in new[] { "CAT", "CTX", "JS", "TOPIC" })
+                    Assert.Contains("<createdDate>" + created + "</createdDate>", p.Read("metadata", "ACME.HELP." + id + ".xml"));
             }
         }
 

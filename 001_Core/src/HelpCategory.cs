@@ -21,10 +21,9 @@ namespace Core
 		{
 			get 
 			{
-				// Stamps the time on the first read and keeps it for this instance. The setter
-				// does not set the internal time, so a deserialized value is replaced on the first
-				// read.
-				if (_createdDateInternal == DateTime.MinValue)
+				// Stamps the time on the first read of a category that has no creation date and
+				// keeps it for this instance; a deserialized value is kept as it is.
+				if (_createdDateInternal == DateTime.MinValue && string.IsNullOrEmpty(_createdDate))
 				{
 					_createdDateInternal = DateTime.Now;
 					_createdDate = _createdDateInternal.ToString(Utils.DEFAULT_DATETIME_FORMAT_STRNG);

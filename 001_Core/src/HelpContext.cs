@@ -19,7 +19,13 @@ namespace Core
 		private string _createdDate = string.Empty;
 		public string createdDate
 		{
-			get { return DateTime.Now.ToString(Utils.DEFAULT_DATETIME_FORMAT_STRNG); }
+			get
+			{
+				// Stamped on the first read of a context that has none; a loaded value is kept.
+				if (string.IsNullOrEmpty(_createdDate))
+					_createdDate = DateTime.Now.ToString(Utils.DEFAULT_DATETIME_FORMAT_STRNG);
+				return _createdDate;
+			}
 			set { _createdDate = value; }
 		}
 

@@ -35,9 +35,11 @@ namespace Core
 		{
 			get 
 			{
-				// The stored value is never returned: every read, including serialization, yields
-				// the current time in the "u" format, for example "2020-01-31 14:05:00Z".
-				return DateTime.Now.ToString(Utils.DEFAULT_DATETIME_FORMAT_STRNG);
+				// Without a stored value, the first read stamps the current time in the "u" format,
+				// for example "2020-01-31 14:05:00Z"; a loaded value is kept.
+				if (string.IsNullOrEmpty(_createdDate))
+					_createdDate = DateTime.Now.ToString(Utils.DEFAULT_DATETIME_FORMAT_STRNG);
+				return _createdDate;
 			}
 			set { _createdDate = value; }
 		}

@@ -32,9 +32,11 @@ namespace Core
 		{
 			get 
 			{
-				// Returns the current time on every read, so each save writes a new creation date
-				// in place of the loaded one.
-				return DateTime.Now.ToString(Utils.DEFAULT_DATETIME_FORMAT_STRNG);
+				// Stamps the current time on the first read of an item that has none, so a loaded
+				// creation date is kept.
+				if (string.IsNullOrEmpty(_createdDate))
+					_createdDate = DateTime.Now.ToString(Utils.DEFAULT_DATETIME_FORMAT_STRNG);
+				return _createdDate;
 			}
 			set { _createdDate = value; }
 		}
