@@ -127,6 +127,8 @@ namespace Tests
                     {
                         ListBox parents = Ui.Get<ListBox>(chooser, "listBoxParentHelpItem");
                         Assert.Equal("ACME.HELP.CAT2 sort order: 2", parents.Items.Cast<object>().Single().ToString());
+                        // Chosen from the keyboard with no item selected, the menu does nothing.
+                        parents.ContextMenu.MenuItems[0].PerformClick();
                         parents.SelectedIndex = 0;
                         parents.ContextMenu.MenuItems[0].PerformClick();
                     });

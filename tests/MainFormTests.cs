@@ -51,6 +51,11 @@ namespace Tests
             {
                 Ui.Select(MainForm.projectTree.Tree, MainForm.projectTree.Tree.Nodes[0]);
                 Ui.Type(form, "textBoxName", "Acme Help");
+                // A new project saved before its id is known keeps the id empty and open to entry.
+                Ui.LeaveEditor(form, "textBoxId");
+                Assert.Equal("Acme Help", p.Manifest().name);
+                Assert.Equal("", p.Manifest().id);
+                Assert.False(Ui.Get<TextBox>(form, "textBoxId").ReadOnly);
                 Ui.Type(form, "textBoxId", "ACME.HELP");
                 Ui.Type(form, "textBoxAuthor", "Ann");
                 Ui.Type(form, "textBoxVersion1", "1");
@@ -94,11 +99,13 @@ namespace Tests
         {
             using (TestProject p = new TestProject())
             {
-                p.Open();
+                p.Open().ProjectManifest.version = "1.0.0.0";
+                HCProjectManager.CurrentProject.ProjectManifest.SaveToDisk();
                 using (MainForm form = Ui.Start(p))
                 using (Dialogs dialogs = new Dialogs())
                 {
                     Ui.Select(MainForm.projectTree.Tree, MainForm.projectTree.Tree.Nodes[0]);
+                    Ui.Get<CheckBox>(form, "checkBoxShowFeedback").Checked = true;
                     dialogs.Form(dialog =>
                     {
                         Ui.Click(dialog, "btnAdd");
@@ -111,6 +118,8 @@ namespace Tests
                         Ui.Click(dialog, "btnRemove");
                         Ui.Click(dialog, "btnOK");
                     }).Box(DialogResult.OK);
+                    // A second OK without changes leaves the feedback and list changes to be saved.
+                    dialogs.Form(dialog => Ui.Click(dialog, "btnOK"));
                     dialogs.Form(dialog =>
                     {
                         Ui.Type(dialog, "textBoxKey", "k1");
@@ -121,6 +130,7 @@ namespace Tests
                     });
 
                     Ui.Click(form, "btnReferencedCollections");
+                    Ui.Click(form, "btnReferencedCollections");
                     Ui.LeaveEditor(form, "textBoxName");
                     Ui.Click(form, "btnHelpMapBuilder");
 
@@ -128,6 +138,7 @@ namespace Tests
                     HelpItemManifestEntryReferencedCollectionEntry reference = p.Manifest().referencedCollections.Single();
                     Assert.Equal("OTHER.HELP", reference.Value);
                     Assert.Equal(1, reference.SortOrder);
+                    Assert.True(p.Manifest().feedback.ShowBool);
                     Assert.Equal("Key: k1 CollectionId: ACME.HELP ContextId: ACME.HELP.CTX", HCProjectManager.OpenProject(p.Folder).HelpMapContainer.HelpMap.Single().ToString());
                 }
             }

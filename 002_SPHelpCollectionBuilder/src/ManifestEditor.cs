@@ -10,8 +10,8 @@ namespace SPHelpCollectionBuilder
     {
         /// <summary>
         /// Set by the feedback checkbox and the referenced-collections dialog, whose changes the
-        /// field comparison in HasUnsavedData does not cover. While true, HasUnsavedData returns
-        /// true without comparing fields.
+        /// field comparison in HasUnsavedData does not cover. While true, until the next save,
+        /// HasUnsavedData returns true without comparing fields.
         /// </summary>
         private bool _hasChanges = false;
         private HCManifest _manifest = null;
@@ -70,8 +70,9 @@ namespace SPHelpCollectionBuilder
                     textBoxRootCategory.Text = Manifest.rootCategory;
                 
                 // If this changes the checkbox state, CheckedChanged fires and sets _hasChanges,
-                // so the loaded manifest already counts as changed.
+                // which is cleared again: the loaded manifest is not a change.
                 checkBoxShowFeedback.Checked = Manifest.feedback.ShowBool;          
+                _hasChanges = false;
             }
         }
 
@@ -109,8 +110,6 @@ namespace SPHelpCollectionBuilder
                     if (string.Compare(textBoxName.Text, Manifest.name, false) != 0) flag = true;
                     if (string.Compare(textBoxId.Text, Manifest.id, false) != 0) flag = true;
                     if (string.Compare(textBoxAuthor.Text, Manifest.author, false) != 0) flag = true;
-                    // Four empty boxes read back as "...", which never equals an empty or null
-                    // manifest version, so such a manifest always reports changes.
                     if (string.Compare(ReadVersionString(), Manifest.version, false) != 0) flag = true;
 
                     LcidComboItem item = (LcidComboItem)comboBoxLcid.SelectedItem;
@@ -125,29 +124,30 @@ namespace SPHelpCollectionBuilder
 
         /// <summary>
         /// Joins the boxes without validation. An empty box gives an empty part, for example
-        /// "1..2.3".
+        /// "1..2.3"; four empty boxes give no version, like a manifest without one.
         /// </summary>
         private string ReadVersionString()
         {
-            return textBoxVersion1.Text + "." + textBoxVersion2.Text + "." + textBoxVersion3.Text + "." + textBoxVersion4.Text;
+            string version = textBoxVersion1.Text + "." + textBoxVersion2.Text + "." + textBoxVersion3.Text + "." + textBoxVersion4.Text;
+            return version == "..." ? string.Empty : version;
         }
 
         /// <summary>
         /// Writes only when HasUnsavedData is true. The ".manifest" suffix is added before the id
-        /// is copied, so the stored id always ends with it. The check ignores case, so
+        /// is copied, so a stored id always ends with it; an empty id stays empty and editable,
+        /// for a new project saved before its id is known. The check ignores case, so
         /// "Help.MANIFEST" is kept as is.
         /// </summary>
         public void SaveData()
         {
             if (HasUnsavedData)
             {
-                if (!textBoxId.Text.ToLower().EndsWith(".manifest"))
+                if (textBoxId.Text != string.Empty && !textBoxId.Text.ToLower().EndsWith(".manifest"))
                     textBoxId.Text = textBoxId.Text + ".manifest";
 
                 Manifest.name = textBoxName.Text;
                 Manifest.id = textBoxId.Text;
-                // changeDate is stamped with local time on every save, whether or not the user
-                // changed anything visible.
+                // changeDate is stamped with local time on every save.
                 Manifest.changeDate = System.DateTime.Now.ToString(Utils.DEFAULT_DATETIME_FORMAT_STRNG);
                 Manifest.author = textBoxAuthor.Text;
                 Manifest.version = ReadVersionString();
@@ -156,6 +156,7 @@ namespace SPHelpCollectionBuilder
                 if (!string.IsNullOrEmpty(textBoxId.Text)) textBoxId.ReadOnly = true;
 
                 Manifest.SaveToDisk();
+                _hasChanges = false;
             }
         }
 
@@ -186,9 +187,9 @@ namespace SPHelpCollectionBuilder
                 if (result == DialogResult.OK)
                 {
                     Manifest.referencedCollections = reffed.ReferencedCollections;
-                    // Overwrites _hasChanges with the dialog's own flag instead of combining the
-                    // two.
-                    _hasChanges = reffed.HasChanges;
+                    // Combined with the dialog's own flag, so a change made before, such as to feedback,
+                    // is still saved.
+                    _hasChanges = _hasChanges || reffed.HasChanges;
                 }
             }
         }
@@ -199,7 +200,7 @@ namespace SPHelpCollectionBuilder
         /// </summary>
         private void textBoxId_Leave(object sender, EventArgs e)
         {
-            if (!textBoxId.Text.ToLower().EndsWith(".manifest"))
+            if (textBoxId.Text != string.Empty && !textBoxId.Text.ToLower().EndsWith(".manifest"))
             {
                 textBoxId.Text = textBoxId.Text + ".manifest";
             }

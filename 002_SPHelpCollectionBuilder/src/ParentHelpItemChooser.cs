@@ -400,12 +400,14 @@ namespace SPHelpCollectionBuilder
         }
         
         /// <summary>
-        /// The menu item is enabled only after a right-click lands on an item, and that click also
-        /// selects it, so SelectedItem is expected to be set here.
+        /// A right-click on an item selects it and enables the menu, but the menu also opens from
+        /// the keyboard with no item selected, and then does nothing.
         /// </summary>
         protected void OnLocateInTree(object sender, EventArgs e)
         {
             HelpItemManifestEntryParent selectedItem = (HelpItemManifestEntryParent)listBoxParentHelpItem.SelectedItem;
+            if (selectedItem == null)
+                return;
             string selectedId = selectedItem.Value;
                         
             // close THIS window

@@ -257,6 +257,12 @@ namespace SPHelpCollectionBuilder
             string hcCabPath = ConfigManager.HiveLocation + "\\\\HCCab";
             
             DirectoryInfo hcCabDir = new DirectoryInfo(hcCabPath);
+
+            if (!hcCabDir.Exists)
+            {
+                MessageBox.Show("HCCab folder under 12 Hive cannot be found, expected: " + Environment.NewLine + hcCabPath, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             
             DirectoryInfo[] localeFolders = hcCabDir.GetDirectories();
 
