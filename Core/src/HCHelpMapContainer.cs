@@ -69,9 +69,9 @@ namespace Core
                     node = @"<?xml version=""1.0"" encoding=""utf-8""?>" + node;
 
                     // Overwrites any existing file, writing UTF-8 to match the declaration.
-                    using (System.IO.StreamWriter foo = new System.IO.StreamWriter(fileFullPath))
+                    using (System.IO.StreamWriter writer = new System.IO.StreamWriter(fileFullPath))
                     {
-                        foo.Write(node);
+                        writer.Write(node);
                     }
 
                     // Set only after the write completes; with no project or container it stays

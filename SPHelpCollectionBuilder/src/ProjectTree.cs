@@ -297,9 +297,9 @@ namespace SPHelpCollectionBuilder
                 {
                     // When no folder matches, the user may pick another locale folder. Cancelling
                     // either prompt ends the install before anything is copied.
-                    using (LocalePicker item = new LocalePicker())
+                    using (LocalePicker picker = new LocalePicker())
                     {
-                        DialogResult lcResult = item.ShowDialog();
+                        DialogResult lcResult = picker.ShowDialog();
                         if (lcResult != DialogResult.OK)
                         {
                             MessageBox.Show("No locale chosen, installation will abort", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -307,7 +307,7 @@ namespace SPHelpCollectionBuilder
                         }
                         else
                         {
-                            theTargetFolder = new DirectoryInfo(item.SelectedLocaleFolder);
+                            theTargetFolder = new DirectoryInfo(picker.SelectedLocaleFolder);
                         }
                     }
                 }
@@ -424,18 +424,18 @@ namespace SPHelpCollectionBuilder
             // The cab file name comes from the manifest id: it is lowercased first, then every
             // "manifest" becomes "HC.cab". For example, "SiteManifest" becomes "sitemanifest" and
             // then "siteHC.cab". An id without "manifest" is used as is, only lowercased.
-            var localeId = HCProjectManager.CurrentProject.ProjectManifest.id.ToLower().Replace("manifest", "HC.cab");
+            var cabFileName = HCProjectManager.CurrentProject.ProjectManifest.id.ToLower().Replace("manifest", "HC.cab");
 
-            var cabFiles = infoOnTheTargetFolder.GetFiles(localeId, SearchOption.TopDirectoryOnly);
+            var cabFiles = infoOnTheTargetFolder.GetFiles(cabFileName, SearchOption.TopDirectoryOnly);
             if (cabFiles == null || cabFiles.Length == 0)
             {
-                MessageBox.Show("A cab file with name " + localeId + " does not exist under the HCCab folder in the 12 hive, uninstallation cannot continue", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("A cab file with name " + cabFileName + " does not exist under the HCCab folder in the 12 hive, uninstallation cannot continue", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
             // Do uninstall
 
-            string rawMsg = HCProjectManager.HcAcutalUninstall(hcinstal_loc, HCProjectManager.CurrentProject.ProjectManifest.lcid, localeId);
+            string rawMsg = HCProjectManager.HcAcutalUninstall(hcinstal_loc, HCProjectManager.CurrentProject.ProjectManifest.lcid, cabFileName);
 
             this.ProcessActualHcinstallResult(rawMsg);
 
@@ -988,11 +988,11 @@ namespace SPHelpCollectionBuilder
         {
             // Should invoke a new window which makes you choose the required HelpItem type
 
-            using (HelpItemTypeChooser item = new HelpItemTypeChooser())
+            using (HelpItemTypeChooser chooser = new HelpItemTypeChooser())
             {
-                item.ProjectTree = this;
+                chooser.ProjectTree = this;
                 
-                DialogResult result = item.ShowDialog(this);
+                DialogResult result = chooser.ShowDialog(this);
                 
                 if (result == DialogResult.OK)
                 {
@@ -1002,14 +1002,14 @@ namespace SPHelpCollectionBuilder
                     Global.HAS_CHANGES_IN_MEMORY_NOT_SAVED_TO_DISK = true;
 
                     TreeNode newItemNode = new TreeNode();
-                    newItemNode.Text = item.HelpItemId;
+                    newItemNode.Text = chooser.HelpItemId;
 
-                    if (item.HelpItem is Core.HelpCategory)
+                    if (chooser.HelpItem is Core.HelpCategory)
                     {
                         // A fresh object of the chosen type is built, and the chooser's HelpItem
                         // only decides which branch runs. ManifestEntry.id is kept equal to id.
                         Core.HelpCategory helpCategory = new Core.HelpCategory();
-                        helpCategory.id = item.HelpItemId;
+                        helpCategory.id = chooser.HelpItemId;
                         helpCategory.ManifestEntry.id = helpCategory.id;
                         helpCategory.author = HCProjectManager.CurrentProject.ProjectManifest.author;
 
@@ -1025,10 +1025,10 @@ namespace SPHelpCollectionBuilder
                         else
                             AppendHelpItemNode(helpCategory, siblingNode, TreeNodeType.HelpCategory);                        
                     }
-                    else if (item.HelpItem is Core.HelpContext)
+                    else if (chooser.HelpItem is Core.HelpContext)
                     {
                         Core.HelpContext helpContext = new Core.HelpContext();
-                        helpContext.id = item.HelpItemId;
+                        helpContext.id = chooser.HelpItemId;
                         helpContext.ManifestEntry.id = helpContext.id;
                         helpContext.author = HCProjectManager.CurrentProject.ProjectManifest.author;
 
@@ -1043,10 +1043,10 @@ namespace SPHelpCollectionBuilder
                         else
                             AppendHelpItemNode(helpContext, siblingNode, TreeNodeType.HelpContext);                        
                     }
-                    else if (item.HelpItem is Core.HelpCss)
+                    else if (chooser.HelpItem is Core.HelpCss)
                     {
                         Core.HelpCss helpCss = new Core.HelpCss();
-                        helpCss.id = item.HelpItemId;
+                        helpCss.id = chooser.HelpItemId;
                         helpCss.ManifestEntry.id = helpCss.id;
                         helpCss.author = HCProjectManager.CurrentProject.ProjectManifest.author;
 
@@ -1061,10 +1061,10 @@ namespace SPHelpCollectionBuilder
                         else
                             AppendHelpItemNode(helpCss, siblingNode, TreeNodeType.HelpCss);
                     }
-                    else if (item.HelpItem is Core.HelpImage)
+                    else if (chooser.HelpItem is Core.HelpImage)
                     {
                         Core.HelpImage helpImage = new Core.HelpImage();
-                        helpImage.id = item.HelpItemId;
+                        helpImage.id = chooser.HelpItemId;
                         helpImage.ManifestEntry.id = helpImage.id;
                         helpImage.author = HCProjectManager.CurrentProject.ProjectManifest.author;
 
@@ -1079,10 +1079,10 @@ namespace SPHelpCollectionBuilder
                         else
                             AppendHelpItemNode(helpImage, siblingNode, TreeNodeType.HelpImage);                        
                     }
-                    else if (item.HelpItem is Core.HelpScript)
+                    else if (chooser.HelpItem is Core.HelpScript)
                     {
                         Core.HelpScript helpScript = new Core.HelpScript();
-                        helpScript.id = item.HelpItemId;
+                        helpScript.id = chooser.HelpItemId;
                         helpScript.ManifestEntry.id = helpScript.id;
                         helpScript.author = HCProjectManager.CurrentProject.ProjectManifest.author;
 
@@ -1097,10 +1097,10 @@ namespace SPHelpCollectionBuilder
                         else
                             AppendHelpItemNode(helpScript, siblingNode, TreeNodeType.HelpSript);
                     }
-                    else if (item.HelpItem is Core.HelpTopic)
+                    else if (chooser.HelpItem is Core.HelpTopic)
                     {
                         Core.HelpTopic helpTopic = new Core.HelpTopic();
-                        helpTopic.id = item.HelpItemId;
+                        helpTopic.id = chooser.HelpItemId;
                         helpTopic.ManifestEntry.id = helpTopic.id;
                         helpTopic.author = HCProjectManager.CurrentProject.ProjectManifest.author;
 
