@@ -122,8 +122,8 @@ namespace Tests
 
                 Assert.Equal("4", HCProjectManager.HcActualInstall(hcinstal, "1033", "acme.help.HC.cab").Trim());
                 Assert.Equal("32", HCProjectManager.HcActualInstall(hcinstal, "1033", "acme.help.HC.cab").Trim());
-                Assert.Equal("4", HCProjectManager.HcAcutalUninstall(hcinstal, "1033", "acme.help.HC.cab").Trim());
-                Assert.Equal("32", HCProjectManager.HcAcutalUninstall(hcinstal, "1033", "acme.help.HC.cab").Trim());
+                Assert.Equal("4", HCProjectManager.HcActualUninstall(hcinstal, "1033", "acme.help.HC.cab").Trim());
+                Assert.Equal("32", HCProjectManager.HcActualUninstall(hcinstal, "1033", "acme.help.HC.cab").Trim());
             }
         }
     }

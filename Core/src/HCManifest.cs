@@ -32,7 +32,7 @@ namespace Core
         {
             // The getter ignores _changeDate, so every save writes the current time. A value read
             // back from XML only lands in the unused field.
-            get { return DateTime.Now.ToString(Utils.DEFAULT_DATETIME_FORMAT_STRNG); }
+            get { return DateTime.Now.ToString(Utils.DEFAULT_DATETIME_FORMAT_STRING); }
             set { _changeDate = value; }
         }
 
@@ -43,7 +43,7 @@ namespace Core
         {
             // Like changeDate, this writes the save time rather than any stored creation time, so
             // it changes on every save.
-            get { return DateTime.Now.ToString(Utils.DEFAULT_DATETIME_FORMAT_STRNG); }
+            get { return DateTime.Now.ToString(Utils.DEFAULT_DATETIME_FORMAT_STRING); }
             set { _createdDate = value; }
         }
 

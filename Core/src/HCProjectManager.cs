@@ -110,7 +110,7 @@ namespace Core
 			return RunConsole(hcinstalPath, "/act InstallOneHC /loc " + lcid + " /cab " + cabFileName);
 		}
 
-		public static string HcAcutalUninstall(string hcinstalPath, string lcid, string cabFileName)
+		public static string HcActualUninstall(string hcinstalPath, string lcid, string cabFileName)
 		{
 			return RunConsole(hcinstalPath, "/act UninstallOneHC /loc " + lcid + " /cab " + cabFileName);
 		}

@@ -26,7 +26,7 @@ namespace Core
 				if (_createdDateInternal == DateTime.MinValue && string.IsNullOrEmpty(_createdDate))
 				{
 					_createdDateInternal = DateTime.Now;
-					_createdDate = _createdDateInternal.ToString(Utils.DEFAULT_DATETIME_FORMAT_STRNG);
+					_createdDate = _createdDateInternal.ToString(Utils.DEFAULT_DATETIME_FORMAT_STRING);
 				}
 				return _createdDate;
 			}
@@ -39,7 +39,7 @@ namespace Core
 			get 
 			{
 				// Always returns the current time, so every save records a new change date.
-				return DateTime.Now.ToString(Utils.DEFAULT_DATETIME_FORMAT_STRNG);
+				return DateTime.Now.ToString(Utils.DEFAULT_DATETIME_FORMAT_STRING);
 			}
 			set { _changedDate = value; }
 		}

@@ -23,7 +23,7 @@ namespace Core
 			{
 				// Stamped on the first read of a context that has none; a loaded value is kept.
 				if (string.IsNullOrEmpty(_createdDate))
-					_createdDate = DateTime.Now.ToString(Utils.DEFAULT_DATETIME_FORMAT_STRNG);
+					_createdDate = DateTime.Now.ToString(Utils.DEFAULT_DATETIME_FORMAT_STRING);
 				return _createdDate;
 			}
 			set { _createdDate = value; }
@@ -32,7 +32,7 @@ namespace Core
 		private string _changedDate = string.Empty;
 		public string changedDate
 		{
-			get { return DateTime.Now.ToString(Utils.DEFAULT_DATETIME_FORMAT_STRNG); }
+			get { return DateTime.Now.ToString(Utils.DEFAULT_DATETIME_FORMAT_STRING); }
 			set { _changedDate = value; }
 		}
 

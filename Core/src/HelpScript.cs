@@ -38,7 +38,7 @@ namespace Core
 				// Without a stored value, the first read stamps the current time in the "u" format,
 				// for example "2020-01-31 14:05:00Z"; a loaded value is kept.
 				if (string.IsNullOrEmpty(_createdDate))
-					_createdDate = DateTime.Now.ToString(Utils.DEFAULT_DATETIME_FORMAT_STRNG);
+					_createdDate = DateTime.Now.ToString(Utils.DEFAULT_DATETIME_FORMAT_STRING);
 				return _createdDate;
 			}
 			set { _createdDate = value; }
@@ -49,7 +49,7 @@ namespace Core
 		{
 			get 
 			{
-				return DateTime.Now.ToString(Utils.DEFAULT_DATETIME_FORMAT_STRNG);
+				return DateTime.Now.ToString(Utils.DEFAULT_DATETIME_FORMAT_STRING);
 			}
 			set { _changedDate = value; }
 		}

@@ -35,7 +35,7 @@ namespace Core
 				// Stamps the current time on the first read of an item that has none, so a loaded
 				// creation date is kept.
 				if (string.IsNullOrEmpty(_createdDate))
-					_createdDate = DateTime.Now.ToString(Utils.DEFAULT_DATETIME_FORMAT_STRNG);
+					_createdDate = DateTime.Now.ToString(Utils.DEFAULT_DATETIME_FORMAT_STRING);
 				return _createdDate;
 			}
 			set { _createdDate = value; }
@@ -46,7 +46,7 @@ namespace Core
 		{
 			get 
 			{
-				return DateTime.Now.ToString(Utils.DEFAULT_DATETIME_FORMAT_STRNG);
+				return DateTime.Now.ToString(Utils.DEFAULT_DATETIME_FORMAT_STRING);
 			}
 			set { _changedDate = value; }
 		}

@@ -8,7 +8,7 @@ using System.Diagnostics;
 namespace Core {
 	public class Utils
 	{
-		public static string DEFAULT_DATETIME_FORMAT_STRNG = "u";
+		public static string DEFAULT_DATETIME_FORMAT_STRING = "u";
 		public static UpdateWarningDelegate UpdateWarningHandler = null;
 
 		/// <summary>

@@ -148,7 +148,7 @@ namespace SPHelpCollectionBuilder
                 Manifest.name = textBoxName.Text;
                 Manifest.id = textBoxId.Text;
                 // changeDate is stamped with local time on every save.
-                Manifest.changeDate = System.DateTime.Now.ToString(Utils.DEFAULT_DATETIME_FORMAT_STRNG);
+                Manifest.changeDate = System.DateTime.Now.ToString(Utils.DEFAULT_DATETIME_FORMAT_STRING);
                 Manifest.author = textBoxAuthor.Text;
                 Manifest.version = ReadVersionString();
                 Manifest.lcid = ((LcidComboItem)comboBoxLcid.SelectedItem).Value;

@@ -435,7 +435,7 @@ namespace SPHelpCollectionBuilder
 
             // Do uninstall
 
-            string rawMsg = HCProjectManager.HcAcutalUninstall(hcinstal_loc, HCProjectManager.CurrentProject.ProjectManifest.lcid, cabFileName);
+            string rawMsg = HCProjectManager.HcActualUninstall(hcinstal_loc, HCProjectManager.CurrentProject.ProjectManifest.lcid, cabFileName);
 
             this.ProcessActualHcinstallResult(rawMsg);
 
