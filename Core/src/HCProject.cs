@@ -45,6 +45,15 @@ namespace Core
 			}
 		}
 
+		/// <summary>
+		/// The cab MakeCab writes and UninstallHC looks for: the manifest id in lower case with
+		/// "manifest" replaced by "HC.cab", for example "acme.help.HC.cab".
+		/// </summary>
+		public string CabFileName
+		{
+			get { return ProjectManifest.id.ToLower().Replace("manifest", "HC.cab"); }
+		}
+
 		private HCManifest _projectManifest = new HCManifest();
 		public HCManifest ProjectManifest
 		{

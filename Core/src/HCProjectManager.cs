@@ -81,7 +81,7 @@ namespace Core
 		{
 			HCProject project = CurrentProject;
 			string projectFolder = project.ProjectFolder.FullName;
-			string cabName = project.ProjectManifest.id.ToLower().Replace("manifest", "HC.cab");
+			string cabName = project.CabFileName;
 
 			StringBuilder directives = new StringBuilder();
 			directives.AppendLine(".Set CabinetNameTemplate=" + cabName);

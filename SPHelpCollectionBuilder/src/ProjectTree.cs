@@ -424,7 +424,7 @@ namespace SPHelpCollectionBuilder
             // The cab file name comes from the manifest id: it is lowercased first, then every
             // "manifest" becomes "HC.cab". For example, "SiteManifest" becomes "sitemanifest" and
             // then "siteHC.cab". An id without "manifest" is used as is, only lowercased.
-            var cabFileName = HCProjectManager.CurrentProject.ProjectManifest.id.ToLower().Replace("manifest", "HC.cab");
+            var cabFileName = HCProjectManager.CurrentProject.CabFileName;
 
             var cabFiles = infoOnTheTargetFolder.GetFiles(cabFileName, SearchOption.TopDirectoryOnly);
             if (cabFiles == null || cabFiles.Length == 0)
