@@ -95,6 +95,9 @@ namespace Tests
     {
         public readonly List<string> Messages = new List<string>();
         private readonly Queue<Action<Form>> _answers = new Queue<Action<Form>>();
+        // Forms whose answer is handed on or still running: a message box of their own may be
+        // shown or hidden while the timer ticks, so they can look like the newest waiting form.
+        private readonly HashSet<Form> _answering = new HashSet<Form>();
         private readonly Timer _timer = new Timer();
 
         public Dialogs()
@@ -107,14 +110,18 @@ namespace Tests
                     Form form = Application.OpenForms[i];
                     if (form.Modal && form.Visible)
                     {
-                        // The newest modal form only: one already answered is left to close.
-                        if (form.DialogResult != DialogResult.None)
+                        // The newest modal form only: one already answered is left to close, one
+                        // whose answer runs is left to it.
+                        if (form.DialogResult != DialogResult.None || _answering.Contains(form))
                             break;
                         // An answer runs after this tick, since the timer does not tick inside its
                         // own handler and the answer may open another modal form. A form that no
                         // answer waits for is noted and cancelled, so a test fails and goes on.
                         if (_answers.Count > 0)
+                        {
+                            _answering.Add(form);
                             form.BeginInvoke(new Action<Action<Form>, Form>(Answer), _answers.Dequeue(), form);
+                        }
                         else
                         {
                             Messages.Add("Unexpected: " + TextOf(form));
@@ -139,6 +146,10 @@ namespace Tests
             catch (Exception e)
             {
                 Messages.Add("Failed: " + e.Message);
+            }
+            finally
+            {
+                _answering.Remove(form);
             }
         }
 
